@@ -1,0 +1,74 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace PCIE040.Tests
+{
+    public class FormTests
+    {
+        private readonly Form form = new global::WatchdogInterrupt.WatchdogInterrupt();
+
+        private T Find<T>(string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        private string Text(string name)
+        {
+            return Find<Label>(name).Text;
+        }
+
+        [Fact]
+        public void LoadShowsTheSerialNumberAndStoppedWatchdogs()
+        {
+            form.Show();
+            uint serialNumber = 0;
+            PCIE040_NET.PCIE040.OpenBoard(0).GetSerialNumber(ref serialNumber);
+            Assert.Equal("A-D " + serialNumber, Text("SNValuelabel"));
+            for (int n = 1; n <= 7; n++)
+            {
+                Assert.True(Find<Button>("watchdog" + n + "Start").Enabled);
+                Assert.False(Find<Button>("watchdog" + n + "Stop").Enabled);
+                Assert.False(Find<Button>("watchdog" + n + "Trigger").Enabled);
+            }
+            form.Close();
+        }
+
+        [Fact]
+        public void WatchdogCountsDownInterruptsAndIsTriggered()
+        {
+            form.Show();
+            Button start = Find<Button>("watchdog3Start"), stop = Find<Button>("watchdog3Stop"), trigger = Find<Button>("watchdog3Trigger");
+            start.PerformClick();
+            Assert.False(start.Enabled);
+            Assert.True(stop.Enabled && trigger.Enabled);
+
+            Assert.True(Pump.Until(() => Text("watchdog3Value") == "4", 2000));
+            Assert.True(Pump.Until(() => Text("watchdog3Interrupt") == "1", 5000));
+            Assert.Equal("0", Text("watchdog4Interrupt"));
+            Assert.True(Pump.Until(() => Text("watchdog3Value") == "4", 2000));
+            trigger.PerformClick();
+            Assert.True(Pump.Until(() => Text("watchdog3Value") == "5", 200));
+
+            stop.PerformClick();
+            Assert.True(start.Enabled);
+            Assert.False(stop.Enabled || trigger.Enabled);
+            form.Close();
+        }
+
+        [Fact]
+        public void ClosingStopsEveryWatchdog()
+        {
+            form.Show();
+            Find<Button>("watchdog7Start").PerformClick();
+            form.Close();
+
+            PCIE040_NET.PCIE040 board = PCIE040_NET.PCIE040.OpenBoard(0);
+            for (byte index = 0; index < 7; index++)
+            {
+                byte value = 0, status = 1, software = 0, hardware = 0;
+                Assert.Equal(0, board.ReadTimerWatchdogStatusAndValue(index, ref value, ref status, ref software, ref hardware));
+                Assert.Equal(0, status);
+            }
+        }
+    }
+}
