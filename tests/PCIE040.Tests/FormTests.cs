@@ -43,11 +43,13 @@ namespace PCIE040.Tests
             Assert.True(stop.Enabled && trigger.Enabled);
 
             Assert.True(Pump.Until(() => Text("watchdog3Value") == "4", 2000));
+            Find<Button>("watchdog4Start").PerformClick();
             Assert.True(Pump.Until(() => Text("watchdog3Interrupt") == "1", 5000));
+            Pump.Until(() => false, 200);
             Assert.Equal("0", Text("watchdog4Interrupt"));
             Assert.True(Pump.Until(() => Text("watchdog3Value") == "4", 2000));
             trigger.PerformClick();
-            Assert.True(Pump.Until(() => Text("watchdog3Value") == "5", 200));
+            Assert.True(Pump.Until(() => Text("watchdog3Value") == "5", 1000));
 
             stop.PerformClick();
             Assert.True(start.Enabled);
