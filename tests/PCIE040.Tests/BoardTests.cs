@@ -1,6 +1,5 @@
 using System;
 using System.Threading;
-using PCIE040_NET;
 using Xunit;
 
 namespace PCIE040.Tests
