@@ -3,7 +3,8 @@
  * The board is a device these machines lack; this plain simulation lets the PCIE040_NET
  * wrapper and the form run: boards counted from PCIE040_BOARDS (default 1), seven
  * timer/watchdog units per board counting on the monotonic clock, a sensor that reads a
- * constant 40.0 degrees C, and interrupts delivered from one background thread.
+ * constant 40.0 degrees C, and interrupts delivered from one background thread that runs
+ * while an interrupt routine is set.
  * Gates, hardware triggers and relays are accepted and not simulated.
  */
 #include <math.h>
@@ -49,6 +50,7 @@ struct handle {
 static struct board boards[MAX_BOARDS];
 static struct handle *handles;   /* every handle ever opened; closed ones stay marked closed */
 static pthread_mutex_t lock;
+static int thread_running;       /* the interrupt thread runs while a handle has a routine */
 static pthread_once_t once = PTHREAD_ONCE_INIT;
 
 static int64_t now_ns(void)
@@ -105,6 +107,15 @@ static void raise_interrupt(int board, uint32_t source, uint32_t mask, void *arg
             h->routine(h, 0, source, mask, args, size);
 }
 
+static int any_routine(void)
+{
+    for (struct handle *h = handles; h; h = h->next)
+        if (h->open && h->routine)
+            return 1;
+    return 0;
+}
+
+/* Ends once no open handle has a routine, so that Mono, which attached it, can exit. */
 static void *interrupt_thread(void *arg)
 {
     struct timespec ms = { 0, 1000000 };
@@ -113,6 +124,11 @@ static void *interrupt_thread(void *arg)
     for (;;) {
         nanosleep(&ms, NULL);
         pthread_mutex_lock(&lock);
+        if (!any_routine()) {
+            thread_running = 0;
+            pthread_mutex_unlock(&lock);
+            return NULL;
+        }
         for (int n = 0; n < MAX_BOARDS; n++) {
             struct board *b = &boards[n];
             uint32_t masks[2] = { 0, 0 };   /* by mode: watchdog, timer */
@@ -137,20 +153,16 @@ static void *interrupt_thread(void *arg)
         }
         pthread_mutex_unlock(&lock);
     }
-    return NULL;
 }
 
 /* A recursive lock lets an interrupt routine call back into the library. */
 static void init(void)
 {
     pthread_mutexattr_t attr;
-    pthread_t thread;
 
     pthread_mutexattr_init(&attr);
     pthread_mutexattr_settype(&attr, PTHREAD_MUTEX_RECURSIVE);
     pthread_mutex_init(&lock, &attr);
-    pthread_create(&thread, NULL, interrupt_thread, NULL);
-    pthread_detach(thread);
 }
 
 static int board_count(void)
@@ -233,6 +245,13 @@ short i_PCIe040_SetBoardIntRoutine(void *h_DeviceHandle, int_routine interruptFu
     if (!interruptFunction)
         return leave(ERR_PARAM);
     ((struct handle *)h_DeviceHandle)->routine = interruptFunction;
+    if (!thread_running) {
+        pthread_t thread;
+
+        thread_running = pthread_create(&thread, NULL, interrupt_thread, NULL) == 0;
+        if (thread_running)
+            pthread_detach(thread);
+    }
     return leave(OK);
 }
 
