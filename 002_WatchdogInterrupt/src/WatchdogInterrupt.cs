@@ -1000,10 +1000,11 @@ namespace WatchdogInterrupt
                 ref counterStatus,
                 ref counterTimer,
                 ref counterClock);
-            // The display timer keeps running after an error, so the next tick reads the board
-            // again.
+            // The display timer stops on an error, so the modal message is shown once and not on
+            // every tick while it is open.
             if (0 != retCode)
             {
+                watchdog1DisplayTimer.Stop();
                 MessageBox.Show("Error " + retCode.ToString() + " in ReadTimerWatchdogStatusAndValue");
                 return;
             }
@@ -1133,6 +1134,7 @@ namespace WatchdogInterrupt
                 ref counterClock);
             if (0 != retCode)
             {
+                watchdog2DisplayTimer.Stop();
                 MessageBox.Show("Error " + retCode.ToString() + " in ReadTimerWatchdogStatusAndValue");
                 return;
             }
@@ -1269,6 +1271,7 @@ namespace WatchdogInterrupt
                 ref counterClock);
             if (0 != retCode)
             {
+                watchdog3DisplayTimer.Stop();
                 MessageBox.Show("Error " + retCode.ToString() + " in ReadTimerWatchdogStatusAndValue");
                 return;
             }
@@ -1291,6 +1294,7 @@ namespace WatchdogInterrupt
                 ref counterClock);
             if (0 != retCode)
             {
+                watchdog4DisplayTimer.Stop();
                 MessageBox.Show("Error " + retCode.ToString() + " in ReadTimerWatchdogStatusAndValue");
                 return;
             }
@@ -1372,6 +1376,7 @@ namespace WatchdogInterrupt
                 ref counterClock);
             if (0 != retCode)
             {
+                watchdog5DisplayTimer.Stop();
                 MessageBox.Show("Error " + retCode.ToString() + " in ReadTimerWatchdogStatusAndValue");
                 return;
             }
@@ -1453,6 +1458,7 @@ namespace WatchdogInterrupt
                 ref counterClock);
             if (0 != retCode)
             {
+                watchdog6DisplayTimer.Stop();
                 MessageBox.Show("Error " + retCode.ToString() + " in ReadTimerWatchdogStatusAndValue");
                 return;
             }
@@ -1534,6 +1540,7 @@ namespace WatchdogInterrupt
                 ref counterClock);
             if (0 != retCode)
             {
+                watchdog7DisplayTimer.Stop();
                 MessageBox.Show("Error " + retCode.ToString() + " in ReadTimerWatchdogStatusAndValue");
                 return;
             }

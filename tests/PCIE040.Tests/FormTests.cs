@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -55,6 +59,46 @@ namespace PCIE040.Tests
             Assert.True(start.Enabled);
             Assert.False(stop.Enabled || trigger.Enabled);
             form.Close();
+        }
+
+        [Fact]
+        public void ABoardErrorWhileRunningShowsOneMessage()
+        {
+            form.Show();
+            Find<Button>("watchdog1Start").PerformClick();
+            BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+            object board = form.GetType().GetField("board", field).GetValue(form);
+            PCIE040_NET.DllImport.i_PCIe040_CloseBoard((IntPtr)board.GetType().GetField("handle", field).GetValue(board));
+
+            Timer display = (Timer)form.GetType().GetField("watchdog1DisplayTimer", field).GetValue(form);
+            HashSet<Form> boxes = new HashSet<Form>();
+            Timer closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open != form && boxes.Add(open))
+                    {
+                        open.Close();
+                    }
+                }
+                if (boxes.Count > 1)
+                {
+                    display.Stop(); // ends a flood of messages, so that a failing run ends
+                }
+            };
+            closer.Start();
+            try
+            {
+                Pump.Until(() => false, 1000);
+                Assert.Single(boxes);
+            }
+            finally
+            {
+                form.Close();
+                closer.Stop();
+                PCIE040_NET.PCIE040.OpenBoard(0).StopTimerWatchdog(0);
+            }
         }
 
         [Fact]
