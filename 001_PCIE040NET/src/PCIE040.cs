@@ -143,19 +143,21 @@ namespace PCIE040_NET
         protected virtual void OnTimerEventReceived(TimerEventArgs eventArgs)
         {
             // The null check avoids a NullReferenceException when nobody subscribes; the event is
-            // read twice, so a handler removed in between on another thread can still slip
-            // through.
-            if (TimerEventReceived != null)
+            // read once into a local, so a handler removed on another thread cannot make it null
+            // between the check and the call.
+            TimerEventHandler handler = TimerEventReceived;
+            if (handler != null)
             {
-                TimerEventReceived(this, eventArgs);
+                handler(this, eventArgs);
             }
         }
 
         protected virtual void OnWatchdogEventReceived(WatchdogEventArgs eventArgs)
         {
-            if (WatchdogEventReceived != null)
+            WatchdogEventHandler handler = WatchdogEventReceived;
+            if (handler != null)
             {
-                WatchdogEventReceived(this, eventArgs);
+                handler(this, eventArgs);
             }
         }
 
@@ -257,9 +259,10 @@ namespace PCIE040_NET
 
         protected virtual void OnTemperatureWarningEventReceived(TemperatureWarningEventArgs eventArgs)
         {
-            if (TemperatureWarningEventReceived != null)
+            TemperatureWarningEventHandler handler = TemperatureWarningEventReceived;
+            if (handler != null)
             {
-                TemperatureWarningEventReceived(this, eventArgs);
+                handler(this, eventArgs);
             }
         }
 
