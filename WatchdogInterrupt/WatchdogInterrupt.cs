@@ -983,23 +983,23 @@ namespace WatchdogInterrupt
         }
 
         /// <summary>
-        /// Polls hardware index 0 every 50 ms. Only counterValue is displayed; status, timer and
-        /// clock are read and dropped. The interrupt label shows the count kept by
-        /// board_WatchdogEventReceived, not a value read from the board.
+        /// Polls hardware index 0 every 50 ms. Only counterValue is displayed; the status and the
+        /// software and hardware trigger statuses are read and dropped. The interrupt label shows
+        /// the count kept by board_WatchdogEventReceived, not a value read from the board.
         /// </summary>
         private void watchdog1DisplayTimer_Tick(object sender, EventArgs e)
         {
             int retCode=0;
             byte counterValue=0;
             byte counterStatus = 0;
-            byte counterTimer = 0;
-            byte counterClock=0;
+            byte softwareTriggerStatus = 0;
+            byte hardwareTriggerStatus=0;
 
             retCode = board.ReadTimerWatchdogStatusAndValue(0, 
                 ref counterValue, 
                 ref counterStatus,
-                ref counterTimer,
-                ref counterClock);
+                ref softwareTriggerStatus,
+                ref hardwareTriggerStatus);
             // The display timer stops on an error, so the modal message is shown once and not on
             // every tick while it is open.
             if (0 != retCode)
@@ -1124,14 +1124,14 @@ namespace WatchdogInterrupt
             int retCode = 0;
             byte counterValue = 0;
             byte counterStatus = 0;
-            byte counterTimer = 0;
-            byte counterClock = 0;
+            byte softwareTriggerStatus = 0;
+            byte hardwareTriggerStatus = 0;
 
             retCode = board.ReadTimerWatchdogStatusAndValue(1,
                 ref counterValue,
                 ref counterStatus,
-                ref counterTimer,
-                ref counterClock);
+                ref softwareTriggerStatus,
+                ref hardwareTriggerStatus);
             if (0 != retCode)
             {
                 watchdog2DisplayTimer.Stop();
@@ -1261,14 +1261,14 @@ namespace WatchdogInterrupt
             int retCode = 0;
             byte counterValue = 0;
             byte counterStatus = 0;
-            byte counterTimer = 0;
-            byte counterClock = 0;
+            byte softwareTriggerStatus = 0;
+            byte hardwareTriggerStatus = 0;
 
             retCode = board.ReadTimerWatchdogStatusAndValue(2,
                 ref counterValue,
                 ref counterStatus,
-                ref counterTimer,
-                ref counterClock);
+                ref softwareTriggerStatus,
+                ref hardwareTriggerStatus);
             if (0 != retCode)
             {
                 watchdog3DisplayTimer.Stop();
@@ -1284,14 +1284,14 @@ namespace WatchdogInterrupt
             int retCode = 0;
             byte counterValue = 0;
             byte counterStatus = 0;
-            byte counterTimer = 0;
-            byte counterClock = 0;
+            byte softwareTriggerStatus = 0;
+            byte hardwareTriggerStatus = 0;
 
             retCode = board.ReadTimerWatchdogStatusAndValue(3,
                 ref counterValue,
                 ref counterStatus,
-                ref counterTimer,
-                ref counterClock);
+                ref softwareTriggerStatus,
+                ref hardwareTriggerStatus);
             if (0 != retCode)
             {
                 watchdog4DisplayTimer.Stop();
@@ -1366,14 +1366,14 @@ namespace WatchdogInterrupt
             int retCode = 0;
             byte counterValue = 0;
             byte counterStatus = 0;
-            byte counterTimer = 0;
-            byte counterClock = 0;
+            byte softwareTriggerStatus = 0;
+            byte hardwareTriggerStatus = 0;
 
             retCode = board.ReadTimerWatchdogStatusAndValue(4,
                 ref counterValue,
                 ref counterStatus,
-                ref counterTimer,
-                ref counterClock);
+                ref softwareTriggerStatus,
+                ref hardwareTriggerStatus);
             if (0 != retCode)
             {
                 watchdog5DisplayTimer.Stop();
@@ -1448,14 +1448,14 @@ namespace WatchdogInterrupt
             int retCode = 0;
             byte counterValue = 0;
             byte counterStatus = 0;
-            byte counterTimer = 0;
-            byte counterClock = 0;
+            byte softwareTriggerStatus = 0;
+            byte hardwareTriggerStatus = 0;
 
             retCode = board.ReadTimerWatchdogStatusAndValue(5,
                 ref counterValue,
                 ref counterStatus,
-                ref counterTimer,
-                ref counterClock);
+                ref softwareTriggerStatus,
+                ref hardwareTriggerStatus);
             if (0 != retCode)
             {
                 watchdog6DisplayTimer.Stop();
@@ -1530,14 +1530,14 @@ namespace WatchdogInterrupt
             int retCode = 0;
             byte counterValue = 0;
             byte counterStatus = 0;
-            byte counterTimer = 0;
-            byte counterClock = 0;
+            byte softwareTriggerStatus = 0;
+            byte hardwareTriggerStatus = 0;
 
             retCode = board.ReadTimerWatchdogStatusAndValue(6,
                 ref counterValue,
                 ref counterStatus,
-                ref counterTimer,
-                ref counterClock);
+                ref softwareTriggerStatus,
+                ref hardwareTriggerStatus);
             if (0 != retCode)
             {
                 watchdog7DisplayTimer.Stop();
