@@ -85,7 +85,7 @@ namespace PCIE040_NET
             {
                 return -1; // ERROR
             }
-            return (int)BoardNumber;
+            return BoardNumber;
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace PCIE040_NET
                 // Two bytes are copied per value, and only the first 16-bit word is decoded; with
                 // argsSize 0 the array is empty and ToUInt16 throws.
                 Byte[] byteArray = new Byte[argsSize * 2]; // p0[], p1[] -> 2 Byte for one value
-                System.Runtime.InteropServices.Marshal.Copy(args, byteArray, 0, (int)argsSize * 2);
+                Marshal.Copy(args, byteArray, 0, (int)argsSize * 2);
 
                 temperatureWarningEventArgs.InterruptMask = mask;
                 temperatureWarningEventArgs.FifoOverflow = overflow;
